@@ -43,11 +43,11 @@ public class PieChartProgress : MonoBehaviour {
 		
 
 		float resolutionIntervals = 360 / resolution;
-		int resolutionLoopCounter = (int)(360 * Value) / resolution;
+		int resolutionLoopCounter = (int)(360 * Value / resolutionIntervals);
 		
 		float loopAngle = 0.0f;		
 		float c, s;
-		for (int i = 0; i <= resolutionLoopCounter; i++) {
+		for (int i = 0; i < resolutionLoopCounter; i++) {
 			
 			c = radius * Mathf.Cos((loopAngle * Mathf.PI / 180) + Mathf.Atan2(0, radius));
 			s = radius * Mathf.Sin((loopAngle * Mathf.PI / 180) + Mathf.Atan2(0, radius));
