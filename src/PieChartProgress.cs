@@ -18,8 +18,11 @@ public class PieChartProgress : MonoBehaviour {
 
 	IEnumerator AutoFill()
 	{
-		yield return null;
-		Value += Time.deltaTime*0.1f;
+		while(Value<1){
+			yield return null;
+			Value += Time.deltaTime*0.1f;
+			UpdateGraphics();
+		}
 	}
 
 	public void UpdateGraphics () {
@@ -42,7 +45,7 @@ public class PieChartProgress : MonoBehaviour {
 		uvs.Add(new Vector2(u0, v0));
 		
 
-		float resolutionIntervals = 360 / resolution;
+		float resolutionIntervals = 360f / resolution;
 		int resolutionLoopCounter = (int)(360 * Value / resolutionIntervals);
 		
 		float loopAngle = 0.0f;		

@@ -14,13 +14,12 @@ public class PieChartProgressTests {
 	}
 
 	[Fact]
-	public void StartDrawsUpToValueThenAutoFillRaisesIt () {
+	public void StartThenAutoFillDrawsAFullPie () {
 		PieChartProgress pie = Start(10, 0.25f);
 		Mesh mesh = pie.gameObject.GetComponent<MeshFilter>().mesh;
 		Assert.Same(pie.aMaterial, pie.gameObject.renderer.material);
-		Assert.Equal(new[] { 0, 1, 2, 0, 3, 4, 0, 5, 6 }, mesh.triangles);
-		Assert.Equal(2, mesh.vertices[6].y, 4);
-		Assert.Equal(0.25f + Time.deltaTime * 0.1f, pie.Value);
+		Assert.Equal(33, mesh.triangles.Length);
+		Assert.True(pie.Value >= 1);
 	}
 
 	[Fact]
@@ -28,8 +27,11 @@ public class PieChartProgressTests {
 		PieChartProgress pie = Start(7, 1);
 		Mesh mesh = pie.gameObject.GetComponent<MeshFilter>().mesh;
 		Assert.Equal(24, mesh.triangles.Length);
-		Assert.Equal(-0.1047f, mesh.vertices[15].y, 4);
-		pie.Value = 0;
+		Assert.Equal(0, mesh.vertices[15].y, 4);
+		pie.Value = 0.25f;
+		pie.UpdateGraphics();
+		Assert.Equal(new[] { 0, 1, 2, 0, 3, 4 }, mesh.triangles);
+		pie.resolution = 0;
 		pie.UpdateGraphics();
 		Assert.Equal(new[] { 0, 1, 2 }, mesh.triangles);
 	}
